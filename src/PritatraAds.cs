@@ -119,6 +119,7 @@ public class PritatraAds : MonoBehaviour
 
 
         Advertisement.Show("rewardedVideo", options);
+        StartCoroutine(WaitForAd());
 
     }
     public void ShowRewardedVideo()
