@@ -9,13 +9,8 @@ public static class Advertisement
     public static ShowResult Result = ShowResult.Finished;
     public static bool isSupported => true;
     public static bool isInitialized { get; private set; }
-    public static bool isShowing { get; private set; }
+    public static bool isShowing => false; // an ad ends within Show
     public static void Initialize(string gameId, bool testMode) { isInitialized = true; }
     public static bool IsReady() { return isInitialized; }
-    public static void Show(string placementId, ShowOptions options)
-    {
-        isShowing = true;
-        options.resultCallback(Result);
-        isShowing = false;
-    }
+    public static void Show(string placementId, ShowOptions options) { options.resultCallback(Result); }
 }
