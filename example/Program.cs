@@ -8,18 +8,17 @@ using UnityEngine.UI;
 
 public static class Example
 {
-    // Optional arguments: a Chartboost error by name, then a Unity Ads result.
     public static void Main(string[] args)
     {
         PritatraAds ads = StartScene(args.Length > 0 ? Enum.Parse<CBImpressionError>(args[0]) : null,
             args.Length > 1 ? Enum.Parse<ShowResult>(args[1]) : ShowResult.Finished);
         ads.ShowRewardedVideo();
         Console.WriteLine(ads.logText.text);
-        Console.WriteLine("Lives: " + ads.livesManager.GetComponent<LivesManager>().Lives);
-        Console.WriteLine("Accept button shown: " + ads.btnAccept.activeSelf);
+        Console.WriteLine("Lives: " + ads.livesManager.GetComponent<LivesManager>().Lives + ", accept: "
+            + ads.btnAccept.activeSelf + ", repair: " + ads.btnRepair.activeSelf);
     }
 
-    public static PritatraAds StartScene(CBImpressionError? error, ShowResult result)
+    public static PritatraAds StartScene(CBImpressionError? error, ShowResult? result)
     {
         Chartboost.Error = error;
         Advertisement.Result = result;

@@ -37,6 +37,12 @@ public class PritatraAds : MonoBehaviour
         Chartboost.didCompleteRewardedVideo += didCompleteRewardedVideo;
         Chartboost.willDisplayVideo += willDisplayVideo;
     }
+    void OnDestroy()
+    {
+        Chartboost.didFailToLoadRewardedVideo -= didFailToLoadRewardedVideo;
+        Chartboost.didCompleteRewardedVideo -= didCompleteRewardedVideo;
+        Chartboost.willDisplayVideo -= willDisplayVideo;
+    }
     private void didFailToLoadRewardedVideo(CBLocation location, CBImpressionError error)
     {
         // Only a missing Chartboost ad switches to Unity Ads; any other load error just shows its
@@ -48,6 +54,7 @@ public class PritatraAds : MonoBehaviour
         else
         {
             logText.text = "Error CB_" + error.ToString();
+            btnRepair.SetActive(true);
         }
     }
     private void didCompleteRewardedVideo(CBLocation location, int reward)
@@ -84,6 +91,7 @@ public class PritatraAds : MonoBehaviour
                 logText.text = "Error: UA_FAILED";
                 break;
         }
+        btnRepair.SetActive(result != ShowResult.Finished);
     }
 
     IEnumerator WaitForAd()
@@ -113,8 +121,8 @@ public class PritatraAds : MonoBehaviour
         ShowOptions options = new ShowOptions();
         options.resultCallback = AdCallbackhandler;
 
-        // Checks every half second and shows the ad only once Unity Ads is initialized and ready.
-        while (!Advertisement.isInitialized || !Advertisement.IsReady())
+        // Checks every half second, up to ten seconds, for Unity Ads to be ready; Show fails if it isn't.
+        for (int i = 0; i < 20 && (!Advertisement.isInitialized || !Advertisement.IsReady()); i++)
             yield return new WaitForSeconds(0.5f);
 
 
@@ -124,7 +132,7 @@ public class PritatraAds : MonoBehaviour
     }
     public void ShowRewardedVideo()
     {
-        // Both buttons stay hidden until AddReward turns btnAccept back on.
+        // Both buttons stay hidden until the ad ends.
         btnRepair.SetActive(false);
         btnAccept.SetActive(false);
         logText.text = "Searching Ads...";

@@ -21,7 +21,6 @@ public static class Chartboost
             didFailToLoadRewardedVideo?.Invoke(location, Error.Value);
             return;
         }
-        willDisplayVideo?.Invoke(location);
         didCompleteRewardedVideo?.Invoke(location, 1);
     }
 }
