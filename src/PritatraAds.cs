@@ -45,7 +45,7 @@ public class PritatraAds : MonoBehaviour
     }
     private void didFailToLoadRewardedVideo(CBLocation location, CBImpressionError error)
     {
-        // Only a missing Chartboost ad switches to Unity Ads; any other load error just shows its
+        // Only a missing Chartboost ad switches to Unity Ads; any other load error shows its
         // code.
         if (error.ToString() == "NoAdFound")
         {
